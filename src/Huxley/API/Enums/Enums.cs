@@ -1,0 +1,14 @@
+namespace VALNEVIK.Huxley.API.Enums
+{
+    public enum AccountType
+    {
+        Profit,
+        Balance
+    }
+
+    public enum SystemEntitlementId
+    {
+        None,
+        UnpostedTransactionOptions
+    }
+}
