@@ -40,6 +40,7 @@ namespace DevExpress.XtraEditors.Repository
         public virtual Control CreateEditor(object value, Action<object> commit)
         {
             var textBox = new TextBox { Text = value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture) };
+            textBox.PreviewKeyDown += (s, e) => e.IsInputKey |= e.KeyCode == Keys.Enter;
             textBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) commit(ParseEditValue(textBox.Text)); };
             textBox.Leave += (s, e) => commit(ParseEditValue(textBox.Text));
             return textBox;

@@ -382,15 +382,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (bindingList != null)
                 bindingList.ListChanged += OnListChanged;
             CloseEditor();
-            Grid.RowCount = _rows.Count + (HasNewItemRow ? 1 : 0);
+            ResetRowCount();
             Grid.Invalidate();
             OnCurrentCellChanged();
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType != ListChangedType.ItemChanged && Grid.RowCount != _rows.Count + (HasNewItemRow ? 1 : 0))
-                Grid.RowCount = _rows.Count + (HasNewItemRow ? 1 : 0);
+            if (e.ListChangedType != ListChangedType.ItemChanged)
+                ResetRowCount();
             Grid.Invalidate();
         }
 
@@ -411,6 +411,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                     Tag = column
                 });
             }
+            ResetRowCount();
+        }
+
+        /// <summary>The bound rows, and the new-item row below them.</summary>
+        private void ResetRowCount()
+        {
+            var rowCount = _rows.Count + (HasNewItemRow ? 1 : 0);
+            if (Grid.ColumnCount > 0 && Grid.RowCount != rowCount)
+                Grid.RowCount = rowCount;
         }
 
         private int RowHandleOf(int rowIndex)

@@ -109,6 +109,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             // 
             // extCheckEdit1
             // 
+            this.extCheckEdit1.BindingControlSource = "RemoveAuditTrail";
             this.extCheckEdit1.Location = new System.Drawing.Point(21, 95);
             this.extCheckEdit1.Margin = new Padding(3, 8, 0, 0);
             this.extCheckEdit1.Name = "extCheckEdit1";

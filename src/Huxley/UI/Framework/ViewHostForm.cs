@@ -20,7 +20,7 @@ namespace VALNEVIK.Huxley.UI.Framework
         {
             View = view;
             Text = view.FormProperties.FormCaption;
-            ClientSize = new Size(Math.Max(view.Width, 560), Math.Max(view.Height, 360) + _buttons.Height);
+            ClientSize = new Size(Math.Max(view.Width, 640), Math.Max(view.Height, 360) + _buttons.Height);
             StartPosition = FormStartPosition.CenterScreen;
             _cancel = AddButton("Cancel", args => args.CloseForm = true);
             _finish = AddButton("Finish", view.OnFinishClicked);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -79,6 +80,7 @@ namespace VALNEVIK.Huxley.UI.Controls.External
         }
     }
 
+    /// <summary>A grid column whose properties (Caption) can be bound; a binding follows its source's change notices.</summary>
     public class ExtGridColumn : GridColumn, IBindableComponent
     {
         private ControlBindingsCollection _dataBindings;
@@ -87,7 +89,21 @@ namespace VALNEVIK.Huxley.UI.Controls.External
 
         public ControlBindingsCollection DataBindings
         {
-            get { return _dataBindings ?? (_dataBindings = new ControlBindingsCollection(this)); }
+            get
+            {
+                if (_dataBindings == null)
+                {
+                    _dataBindings = new ControlBindingsCollection(this);
+                    _dataBindings.CollectionChanged += (s, e) =>
+                    {
+                        var binding = e.Element as Binding;
+                        var source = binding?.DataSource as INotifyPropertyChanged;
+                        if (e.Action == CollectionChangeAction.Add && source != null)
+                            source.PropertyChanged += (sender, args) => { if (args.PropertyName == binding.BindingMemberInfo.BindingField) binding.ReadValue(); };
+                    };
+                }
+                return _dataBindings;
+            }
         }
     }
 }

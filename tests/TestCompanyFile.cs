@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using CompanyFile;
+using VALNEVIK.ARLive;
+using VALNEVIK.Huxley.UI.Framework;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ARLive.Tests
+{
+    /// <summary>The program as Program.Main joins it, on a copy of the sample company file that the test may change.</summary>
+    public sealed class TestCompanyFile : IDisposable
+    {
+        public TestCompanyFile(Action<XDocument> change = null)
+        {
+            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            var document = XDocument.Load("sample-company.xml");
+            change?.Invoke(document);
+            document.Save(Path);
+            CompanyFile = new UICompanyFile(new CompanyFileServer(Path));
+            Presenter = new UIViewPresenter(CompanyFile);
+            MainWindow = Program.CreateMainWindow(CompanyFile, Presenter);
+        }
+
+        public string Path { get; }
+        public UICompanyFile CompanyFile { get; }
+        public UIViewPresenter Presenter { get; }
+        public Form MainWindow { get; }
+
+        /// <summary>The company file as it is now on disk.</summary>
+        public XElement Saved
+        {
+            get { return XDocument.Load(Path).Root; }
+        }
+
+        /// <summary>Clicks a command of the main window and gives the window it opened.</summary>
+        public ViewHostForm Open(string command)
+        {
+            var before = Application.OpenForms.OfType<ViewHostForm>().ToList();
+            var item = ((ToolStripMenuItem)MainWindow.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>()
+                .First(i => i.Text.Replace("&", string.Empty) == command);
+            item.PerformClick();
+            Application.DoEvents();
+            return Application.OpenForms.OfType<ViewHostForm>().Except(before).SingleOrDefault();
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        public static void Click(Form window, string button)
+        {
+            Find<Button>(window, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the modal dialogs to come by clicking buttons with these texts, in turn.</summary>
+        public static void AnswerDialogs(params string[] buttons)
+        {
+            var answers = new Queue<string>(buttons);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                var button = dialog == null ? null : Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == answers.Peek());
+                if (button == null)
+                    return;
+                answers.Dequeue();
+                if (answers.Count == 0)
+                    timer.Stop();
+                button.PerformClick();
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        public void Dispose()
+        {
+            foreach (var form in Application.OpenForms.OfType<ViewHostForm>().ToList())
+                form.Close();
+            MainWindow.Dispose();
+            File.Delete(Path);
+        }
+    }
+}
