@@ -59,23 +59,29 @@ namespace ARLive.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Answers the modal dialogs to come by clicking buttons with these texts, in turn.</summary>
-        public static void AnswerDialogs(params string[] buttons)
+        /// <summary>Answers the modal dialogs to come, one answer each, in turn.</summary>
+        public static void AnswerDialogs(params Action<Form>[] answers)
         {
-            var answers = new Queue<string>(buttons);
+            var queue = new Queue<Action<Form>>(answers);
+            Form answered = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                var button = dialog == null ? null : Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == answers.Peek());
-                if (button == null)
+                var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != answered);
+                if (dialog == null)
                     return;
-                answers.Dequeue();
-                if (answers.Count == 0)
+                answered = dialog;
+                if (queue.Count == 1)
                     timer.Stop();
-                button.PerformClick();
+                queue.Dequeue()(dialog);
             };
             timer.Start();
+        }
+
+        /// <summary>An answer that clicks the dialog's button with this text.</summary>
+        public static Action<Form> Press(string text)
+        {
+            return dialog => Descendants(dialog).OfType<Button>().First(b => b.Text == text).PerformClick();
         }
 
         private static IEnumerable<Control> Descendants(Control parent)
