@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Context;
 using VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Controllers;
@@ -52,6 +53,11 @@ namespace ARLive.Tests
 
                 TestCompanyFile.AnswerDialogs(TestCompanyFile.Press("Yes, continue"));
                 var window = file.Open("Roll Back a Financial Year");
+                var introduction = TestCompanyFile.Find<LinkLabel>(window, "staLinkLabel1").Parent;
+                var f1 = new Message();
+                typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(introduction, new object[] { f1, Keys.F1 });
+                var help = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Help - RollBackYear");
+                help.Close();
                 TestCompanyFile.Click(window, "Next >");
                 Assert.StartsWith("After rolling back, the current financial year will be 2025, running from " + new DateTime(2024, 7, 1).ToString("d"),
                     TestCompanyFile.Find<Label>(window, "lblPreviousYearDetails").Text);

@@ -149,12 +149,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-
-        protected override object ParseEditValue(string text)
-        {
-            DateTime value;
-            return DateTime.TryParse(text, out value) ? (object)value : null;
-        }
     }
 
     public class RepositoryItemCollection : List<RepositoryItem>

@@ -13,10 +13,8 @@ namespace VALNEVIK.Huxley.UI.Utilities
 
     public enum MessageBoxAlertButtons
     {
-        OK,
         OKCancel,
-        YesNo,
-        YesNoCancel
+        YesNo
     }
 
     /// <summary>The product's message box: an optional header, the message, and buttons whose texts may be the caller's own.</summary>
@@ -31,14 +29,9 @@ namespace VALNEVIK.Huxley.UI.Utilities
         public static DialogResult Show(MessageBoxAlertType type, string message, string header, MessageBoxAlertButtons buttons,
             string button1Text, string button2Text, string button3Text)
         {
-            DialogResult[] results;
-            switch (buttons)
-            {
-                case MessageBoxAlertButtons.OKCancel: results = new[] { DialogResult.OK, DialogResult.None, DialogResult.Cancel }; break;
-                case MessageBoxAlertButtons.YesNo: results = new[] { DialogResult.Yes, DialogResult.None, DialogResult.No }; break;
-                case MessageBoxAlertButtons.YesNoCancel: results = new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }; break;
-                default: results = new[] { DialogResult.OK, DialogResult.None, DialogResult.None }; break;
-            }
+            var results = buttons == MessageBoxAlertButtons.YesNo
+                ? new[] { DialogResult.Yes, DialogResult.None, DialogResult.No }
+                : new[] { DialogResult.OK, DialogResult.None, DialogResult.Cancel };
             var texts = new[] { button1Text, button2Text, button3Text };
 
             using (var form = new Form { Text = type.ToString(), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen,

@@ -28,7 +28,6 @@ namespace VALNEVIK.Huxley.UI.API.Base
 
     public enum UIViewType
     {
-        View,
         RFForm,
         BackUpLite,
         US_BackUpQuickDialog
