@@ -11,6 +11,7 @@ using VALNEVIK.ARLive.UI.CommonLedger.ProfitSplit.Model;
 using VALNEVIK.Huxley.API.Entities.ProfitSplit;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 using VALNEVIK.Huxley.UI.Controls.External;
+using VALNEVIK.Huxley.UI.Forms.BaseForms;
 using VALNEVIK.Huxley.UI.Framework;
 using VALNEVIK.Huxley.UI.Model.Facades.Accounts;
 using Xunit;
@@ -140,9 +141,10 @@ namespace ARLive.Tests
                 var window = file.Open("Profit/Loss Distribution");
                 var blinky = TestCompanyFile.Find<ExtTextEdit>(window, "txtPercentageTotalErrorBlinky");
                 SetCell(Grid(window), 0, "AllocationValue", 60m);
-                Assert.Equal("The percentages must total 100%.", View(window).GetValidationText(blinky));
+                var shown = (ErrorProvider)typeof(BaseViewContainer).GetField("_errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(View(window));
+                Assert.Equal("The percentages must total 100%.", shown.GetError(blinky));
                 SetCell(Grid(window), 0, "AllocationValue", 100m);
-                Assert.Equal(string.Empty, View(window).GetValidationText(blinky));
+                Assert.Equal(string.Empty, shown.GetError(blinky));
             }
         }
 

@@ -60,7 +60,6 @@ namespace CompanyFile
             return Element(Root, "Accounts").Elements("Account").Select(a => (IAccount)new Account
             {
                 Id = (int)a.Attribute("Id"),
-                AccountNumber = (string)a.Attribute("Number"),
                 AccountName = (string)a.Attribute("Name"),
                 ParentAccountId = (int?)a.Attribute("ParentId"),
                 Classification = (AccountType)Enum.Parse(typeof(AccountType), (string)a.Attribute("Classification"))
@@ -212,7 +211,6 @@ namespace CompanyFile
         private class Account : IAccount, IAccountLookup
         {
             public int Id { get; set; }
-            public string AccountNumber { get; set; }
             public string AccountName { get; set; }
             public int? ParentAccountId { get; set; }
             public AccountType Classification { get; set; }

@@ -104,14 +104,13 @@ namespace DevExpress.XtraEditors.Repository
     {
     }
 
-    /// <summary>A drop-down of the rows of its data source; the chosen row (or its ValueMember) is the value.</summary>
+    /// <summary>A drop-down of the rows of its data source; the chosen row is the value.</summary>
     public class RepositoryItemLookUpEdit : RepositoryItem
     {
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public HighlightStyle HighlightedItemStyle { get; set; }
         public object DataSource { get; set; }
         public string DisplayMember { get; set; } = string.Empty;
-        public string ValueMember { get; set; } = string.Empty;
 
         public override string GetDisplayText(object value)
         {
@@ -128,16 +127,10 @@ namespace DevExpress.XtraEditors.Repository
                 rows.Add(row);
             var comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = DisplayMember };
             comboBox.Items.AddRange(rows.ToArray());
-            comboBox.SelectedItem = rows.Find(row => Equals(RowValue(row), value) || (value != null && GetDisplayText(row) == GetDisplayText(value)));
-            comboBox.SelectionChangeCommitted += (s, e) => commit(RowValue(comboBox.SelectedItem));
+            comboBox.SelectedItem = rows.Find(row => Equals(row, value) || (value != null && GetDisplayText(row) == GetDisplayText(value)));
+            comboBox.SelectionChangeCommitted += (s, e) => commit(comboBox.SelectedItem);
             comboBox.HandleCreated += (s, e) => comboBox.BeginInvoke(new Action(() => comboBox.DroppedDown = true));
             return comboBox;
-        }
-
-        private object RowValue(object row)
-        {
-            var value = row != null && ValueMember.Length > 0 ? TypeDescriptor.GetProperties(row)[ValueMember] : null;
-            return value != null ? value.GetValue(row) : row;
         }
     }
 

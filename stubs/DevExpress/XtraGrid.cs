@@ -141,13 +141,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        public FocusedRowChangedEventArgs(int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -155,16 +153,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column)
         {
             RowHandle = rowHandle;
             Column = column;
-            Value = value;
         }
 
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object Value { get; }
     }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
@@ -342,7 +338,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (value != null && !type.IsInstanceOfType(value))
                 value = type.IsEnum ? Enum.ToObject(type, value) : Convert.ChangeType(value, type);
             property.SetValue(row, value);
-            OnCellValueChanged(new CellValueChangedEventArgs(rowHandle, column, value));
+            OnCellValueChanged(new CellValueChangedEventArgs(rowHandle, column));
             _newRowObject = null;
             RefreshData();
         }
@@ -365,7 +361,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>The item that edits a cell: the column's, unless CustomRowCellEdit picks another.</summary>
-        public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
+        private RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
         {
             var args = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
             CustomRowCellEdit?.Invoke(this, args);
@@ -455,9 +451,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (rowHandle == _focusedRowHandle)
                 return;
-            var previous = _focusedRowHandle;
             _focusedRowHandle = rowHandle;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(rowHandle));
         }
 
         /// <summary>Opens the editor of the focused cell, unless ShowingEditor cancels it.</summary>

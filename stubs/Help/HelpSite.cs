@@ -6,12 +6,11 @@ namespace Help
 {
     public static class HelpSite
     {
-        public static Form ShowTopic(string topic)
+        public static void ShowTopic(string topic)
         {
             var window = new Form { Text = "Help - " + topic, ClientSize = new Size(360, 120), StartPosition = FormStartPosition.CenterScreen };
             window.Controls.Add(new Label { Text = "Help topic: " + topic, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
             window.Show();
-            return window;
         }
     }
 }

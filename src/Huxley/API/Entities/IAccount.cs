@@ -5,7 +5,6 @@ namespace VALNEVIK.Huxley.API.Entities
     public interface IAccount
     {
         int Id { get; set; }
-        string AccountNumber { get; set; }
         string AccountName { get; set; }
         int? ParentAccountId { get; set; }
         AccountType Classification { get; set; }

@@ -3,7 +3,6 @@ namespace VALNEVIK.Huxley.Presentation.API.PresentationEntities
     public interface IAccountLookup
     {
         int Id { get; }
-        string AccountNumber { get; }
         string AccountName { get; }
     }
 }

@@ -30,12 +30,6 @@ namespace VALNEVIK.Huxley.UI.Controls.External
 
     public class DeleteClickedArgs : EventArgs
     {
-        public DeleteClickedArgs(int rowHandle)
-        {
-            RowHandle = rowHandle;
-        }
-
-        public int RowHandle { get; }
     }
 
     public delegate void DeleteColumnClickedEventHandler(object sender, DeleteClickedArgs e);
@@ -52,7 +46,7 @@ namespace VALNEVIK.Huxley.UI.Controls.External
                 if (e.RowIndex < 0 || Grid.Columns[e.ColumnIndex].Name != DeleteColumnName || RowHandleAt(e.RowIndex) < 0)
                     return;
                 FocusedRowHandle = RowHandleAt(e.RowIndex);
-                DeleteClicked?.Invoke(this, new DeleteClickedArgs(FocusedRowHandle));
+                DeleteClicked?.Invoke(this, new DeleteClickedArgs());
             };
         }
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using VALNEVIK.Huxley.API.Core.Validation;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.Controllers.Base;
@@ -143,22 +142,15 @@ namespace VALNEVIK.Huxley.UI.Forms.BaseForms
             }
         }
 
-        /// <summary>Shows the bound source's local validation beside the controls bound to each result's property; false on an error.</summary>
-        protected bool ShowValidationResults()
+        /// <summary>Shows the bound source's local validation beside the controls bound to each result's property.</summary>
+        private void ShowValidationResults()
         {
             var validatable = _boundSource as IUIValidatableLocal;
             if (validatable == null)
-                return true;
-            var results = validatable.ValidationResultsLocal().ToList();
+                return;
+            var results = validatable.ValidationResultsLocal().Where(r => r.Source == _boundSource).ToList();
             foreach (var bound in _boundControls)
                 _errorProvider.SetError(bound.Value, string.Join(Environment.NewLine, results.Where(r => r.PropertyName == bound.Key).Select(r => r.Message)));
-            return results.All(r => r.Severity != Severity.Error);
-        }
-
-        /// <summary>The validation text shown beside a control.</summary>
-        public string GetValidationText(Control control)
-        {
-            return _errorProvider.GetError(control);
         }
 
         protected SaveResult SaveChanges(object record)

@@ -8,9 +8,6 @@ namespace VALNEVIK.Huxley.UI.Framework.Exception
         public HuxleyUIException(UIExceptionCode code)
             : base(code.GetLocalisedText(null))
         {
-            Code = code;
         }
-
-        public UIExceptionCode Code { get; }
     }
 }
