@@ -319,7 +319,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rowHandle >= 0 && rowHandle < _rows.Count ? _rows[rowHandle] : null;
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column)
+        private object GetRowCellValue(int rowHandle, GridColumn column)
         {
             var row = GetRow(rowHandle);
             var property = row == null ? null : TypeDescriptor.GetProperties(row)[column.FieldName];
@@ -418,21 +418,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Grid.RowCount = rowCount;
         }
 
-        private int RowHandleOf(int rowIndex)
-        {
-            return rowIndex == _rows.Count && HasNewItemRow ? GridControl.NewItemRowHandle : rowIndex;
-        }
-
         protected int RowHandleAt(int rowIndex)
         {
-            return RowHandleOf(rowIndex);
+            return rowIndex == _rows.Count && HasNewItemRow ? GridControl.NewItemRowHandle : rowIndex;
         }
 
         private string CellText(int rowIndex, GridColumn column)
         {
             if (column == null)
                 return null;
-            var rowHandle = RowHandleOf(rowIndex);
+            var rowHandle = RowHandleAt(rowIndex);
             var value = GetRowCellValue(rowHandle, column);
             if (rowHandle == GridControl.NewItemRowHandle && _newRowObject == null)
                 return string.Empty;
@@ -444,7 +439,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var cell = Grid.CurrentCell;
             FocusedColumn = cell == null ? null : Grid.Columns[cell.ColumnIndex].Tag as GridColumn;
-            SetFocusedRow(cell == null ? GridControl.InvalidRowHandle : RowHandleOf(cell.RowIndex));
+            SetFocusedRow(cell == null ? GridControl.InvalidRowHandle : RowHandleAt(cell.RowIndex));
         }
 
         private void SetFocusedRow(int rowHandle)
@@ -488,7 +483,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Focus();
         }
 
-        public void CloseEditor()
+        private void CloseEditor()
         {
             var editor = _editor;
             _editor = null;
