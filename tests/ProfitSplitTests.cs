@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -221,7 +222,11 @@ namespace ARLive.Tests
         {
             using (var file = new TestCompanyFile(d => d.Root.Element("Entitlements").RemoveNodes()))
             {
-                Assert.False(file.Open("Profit/Loss Distribution").View.Enabled);
+                var before = File.ReadAllText(file.Path);
+                var window = file.Open("Profit/Loss Distribution");
+                Assert.False(window.View.Enabled);
+                TestCompanyFile.Click(window, "OK");
+                Assert.Equal(before, File.ReadAllText(file.Path));
             }
         }
     }

@@ -55,6 +55,7 @@ namespace VALNEVIK.Huxley.UI.Framework
             var properties = View.FormProperties;
             var state = properties.FormButtonsState;
             _ok.Visible = state == FormButtonsStates.Cancel_OK;
+            _ok.Enabled = !View.ForceDisabled;
             _next.Visible = state == FormButtonsStates.Back_Next_Cancel;
             _next.Text = properties.CustomRight1Text;
             _back.Visible = state == FormButtonsStates.Back_Next_Cancel && properties.FormButtonsShowLeftCustom;
