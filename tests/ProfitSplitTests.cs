@@ -132,6 +132,11 @@ namespace ARLive.Tests
             second.AllocationType = ProfitSplitAllocationType.FundsTransfer;
             Assert.Equal(100m, split.PercentageAllocated);
             Assert.True(split.IsTotalPercentage100);
+
+            rows[0] = new UIProfitSplitAllocation(ARLiveDynamicType<IProfitSplitAllocation>.NewInstance());
+            Assert.Same(rows[0].BusinessObject, split.BusinessObject.ProfitSplitAllocations[0]);
+            rows.Clear();
+            Assert.Empty(split.BusinessObject.ProfitSplitAllocations);
         }
 
         [Fact]

@@ -195,7 +195,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.ProfitSplit.Forms
                 {
                     if (row.AllocationType == ProfitSplitAllocationType.Percentage && row.AllocationValue == 100)
                     {
-                        e.RepositoryItem = repositoryItemPercentage;
+                        e.RepositoryItem = repositoryItemPercentageRemainder;
                     }
                     else if (row.AllocationType == ProfitSplitAllocationType.FundsTransfer && row.AllocationValue == 0)
                     {

@@ -45,7 +45,7 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Base
             {
                 var mapped = property.GetCustomAttributes<BusinessEntityPropertyMappingAttribute>()
                     .Any(m => m.EntityType == entityType && (propertyName == null || m.PropertyName == propertyName));
-                if (mapped && property.Name != propertyName)
+                if (mapped && (entityType != null || property.Name != propertyName))
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(property.Name));
             }
         }

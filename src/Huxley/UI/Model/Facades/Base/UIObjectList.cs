@@ -41,22 +41,25 @@ namespace VALNEVIK.Huxley.UI.Model.Facades.Base
         {
             if (!_loading)
                 _businessList.Insert(index, item.BusinessObject);
-            item.PropertyChanged += OnItemPropertyChanged;
             base.InsertItem(index, item);
         }
 
         protected override void RemoveItem(int index)
         {
-            this[index].PropertyChanged -= OnItemPropertyChanged;
             _businessList.RemoveAt(index);
             base.RemoveItem(index);
         }
 
-        private void OnItemPropertyChanged(object sender, PropertyChangedEventArgs e)
+        protected override void SetItem(int index, TUI item)
         {
-            var index = IndexOf((TUI)sender);
-            if (index >= 0)
-                OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, index, TypeDescriptor.GetProperties(sender)[e.PropertyName]));
+            _businessList[index] = item.BusinessObject;
+            base.SetItem(index, item);
+        }
+
+        protected override void ClearItems()
+        {
+            _businessList.Clear();
+            base.ClearItems();
         }
 
         private static TUI Wrap(TBus businessObject)
