@@ -61,7 +61,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             ((System.ComponentModel.ISupportInitialize)(this.StdMoneyCalcEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PosOnlyMoneyCalcEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repDateEdit)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(((RepositoryItemDateEdit)this.repDateEdit).VistaTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repDateEdit.VistaTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LocationGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ActivityGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ItemActivityGridLookupEditor)).BeginInit();
@@ -72,7 +72,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             // 
             // inplaceEditorRepository
             // 
-            ((EditorsRepositoryBase)this.inplaceEditorRepository).Items.AddRange(new RepositoryItem[] {
+            this.inplaceEditorRepository.Items.AddRange(new RepositoryItem[] {
             this.AccountGridLookupEditor,
             this.TaxGridLookupEditor,
             this.CardGridLookupEditor,
@@ -139,7 +139,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             ((System.ComponentModel.ISupportInitialize)(this.ItemGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.StdMoneyCalcEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PosOnlyMoneyCalcEdit)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(((RepositoryItemDateEdit)this.repDateEdit).VistaTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repDateEdit.VistaTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repDateEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LocationGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ActivityGridLookupEditor)).EndInit();

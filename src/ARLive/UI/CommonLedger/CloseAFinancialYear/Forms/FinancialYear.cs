@@ -62,7 +62,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void cboFinYearEnd_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ((BaseViewContainer)this).RefreshContainer();
+            this.RefreshContainer();
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void staDateTimeCurrentYear_EditValueChanged(object sender, EventArgs e)
         {
-            ((BaseViewContainer)this).RefreshContainer();
+            this.RefreshContainer();
         }
 
         /// <summary>

@@ -49,23 +49,12 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Models
         }
         public DateTime CurrentFinancialYearEnd
         {
-            get 
-            { 
-                var yearBegin = BusinessObject.CurrentDate;
-                yearBegin = yearBegin.AddYears(1);
-                return yearBegin.AddDays(-1);
-            }
+            get { return BusinessObject.CurrentDate.AddYears(1).AddDays(-1); }
         }
 
         public DateTime NewFinancialYearStart
         {
-            get 
-            {
-                var start = NewFinancialYearEnd;
-                start = start.AddDays(1);
-                start = start.AddYears(-1);
-                return start;
-            }
+            get { return NewFinancialYearEnd.AddDays(1).AddYears(-1); }
         }
         public DateTime NewFinancialYearEnd
         {

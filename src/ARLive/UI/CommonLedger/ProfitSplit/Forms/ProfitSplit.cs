@@ -134,7 +134,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.ProfitSplit.Forms
 
         private UIProfitSplitAllocation CurrentlySelectedRuleAllocation
         {
-            get { return (UIProfitSplitAllocation)grdAllocations.GetSelectedItem<UIProfitSplitAllocation>(); }
+            get { return grdAllocations.GetSelectedItem<UIProfitSplitAllocation>(); }
         }
 
         private void grdvAllocations_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -245,8 +245,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.ProfitSplit.Forms
         {
             if (e.Column == grdcCurrentEarningsAccount && e.RowHandle < 0)
             {
-                int dataRowCount = grdvAllocations.DataRowCount - 1;
-                grdvAllocations.RefreshRowCell(dataRowCount, grdcAmount);
+                grdvAllocations.RefreshRowCell(grdvAllocations.DataRowCount - 1, grdcAmount);
             }
         }
 

@@ -45,20 +45,12 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
         private void SetLabels()
         {
             var data = Controller.FinancialYearData;
-            
-            int currentYear = data.CurrentFiscalYear;
-            DateTime currentYearStart = data.CurrentFinancialYearStartDate;
-            DateTime currentYearEnd = data.CurrentFinancialYearEndDate;
-          
-            int previousYear = data.PreviousFiscalYear;
-            DateTime previousYearStart = data.PreviousFinancialYearStartDate;
-            DateTime previousYearEnd = data.PreviousFinancialYearEndDate;
-            
-            lblCurrentYearDetails.Text = string.Format(lblCurrentYearDetails.Text, currentYear,
-                currentYearStart.ToString("d"), currentYearEnd.ToString("d"));
 
-            lblPreviousYearDetails.Text = string.Format(lblPreviousYearDetails.Text, previousYear,
-                previousYearStart.ToString("d"), previousYearEnd.ToString("d"));
+            lblCurrentYearDetails.Text = string.Format(lblCurrentYearDetails.Text, data.CurrentFiscalYear,
+                data.CurrentFinancialYearStartDate.ToString("d"), data.CurrentFinancialYearEndDate.ToString("d"));
+
+            lblPreviousYearDetails.Text = string.Format(lblPreviousYearDetails.Text, data.PreviousFiscalYear,
+                data.PreviousFinancialYearStartDate.ToString("d"), data.PreviousFinancialYearEndDate.ToString("d"));
         }
 
         #endregion Private Methods
