@@ -31,7 +31,7 @@ namespace ARLive.Tests
                 TestCompanyFile.Find<ExtComboBox>(window, "cboFinYearEnd").SelectedValue = 6;
 
                 TestCompanyFile.Click(window, "Next >");
-                TestCompanyFile.Find<ExtCheckEdit>(window, "extCheckEdit1").Checked = true;
+                TestCompanyFile.Find<ExtCheckEdit>(window, "chkRemoveAuditTrail").Checked = true;
                 TestCompanyFile.Click(window, "Next >");
 
                 var saved = file.Saved;

@@ -20,9 +20,9 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
     public class AuditTrail : BaseViewWizardPage
     {
         private System.ComponentModel.IContainer components;
-        private StaLabel staLabel2;
-        private StaLabel lblCurrentFinYearInfo;
-        private ExtCheckEdit extCheckEdit1;
+        private StaLabel lblRemoveAuditTrail;
+        private StaLabel lblAuditTrailInfo;
+        private ExtCheckEdit chkRemoveAuditTrail;
 
         public new CloseFinancialYearController Controller
         {
@@ -50,9 +50,9 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
 
         private void InitializeComponent()
         {
-            this.staLabel2 = new StaLabel();
-            this.lblCurrentFinYearInfo = new StaLabel();
-            this.extCheckEdit1 = new ExtCheckEdit();
+            this.lblRemoveAuditTrail = new StaLabel();
+            this.lblAuditTrailInfo = new StaLabel();
+            this.chkRemoveAuditTrail = new ExtCheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.AccountGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TaxGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CardGridLookupEditor)).BeginInit();
@@ -67,7 +67,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             ((System.ComponentModel.ISupportInitialize)(this.ItemActivityGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PayrollCategoryGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.RepositoryMemoEdit)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.extCheckEdit1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkRemoveAuditTrail.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // inplaceEditorRepository
@@ -87,37 +87,37 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             this.ActivityGridLookupEditor,
             this.RepositoryMemoEdit});
             // 
-            // staLabel2
+            // lblRemoveAuditTrail
             // 
-            this.staLabel2.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.staLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.staLabel2.Location = new System.Drawing.Point(20, 40);
-            this.staLabel2.Margin = new Padding(3, 8, 0, 0);
-            this.staLabel2.Name = "staLabel2";
-            this.staLabel2.Size = new System.Drawing.Size(471, 21);
-            this.staLabel2.TabIndex = 3;
-            this.staLabel2.Text = "Remove audit trail entries";
+            this.lblRemoveAuditTrail.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.lblRemoveAuditTrail.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblRemoveAuditTrail.Location = new System.Drawing.Point(20, 40);
+            this.lblRemoveAuditTrail.Margin = new Padding(3, 8, 0, 0);
+            this.lblRemoveAuditTrail.Name = "lblRemoveAuditTrail";
+            this.lblRemoveAuditTrail.Size = new System.Drawing.Size(471, 21);
+            this.lblRemoveAuditTrail.TabIndex = 3;
+            this.lblRemoveAuditTrail.Text = "Remove audit trail entries";
             // 
-            // lblCurrentFinYearInfo
+            // lblAuditTrailInfo
             // 
-            this.lblCurrentFinYearInfo.Location = new System.Drawing.Point(20, 70);
-            this.lblCurrentFinYearInfo.Margin = new Padding(3, 8, 0, 0);
-            this.lblCurrentFinYearInfo.Name = "lblCurrentFinYearInfo";
-            this.lblCurrentFinYearInfo.Size = new System.Drawing.Size(469, 31);
-            this.lblCurrentFinYearInfo.TabIndex = 4;
-            this.lblCurrentFinYearInfo.Text = "If you use the Audit Trail feature, you can remove the audit trail entries.";
+            this.lblAuditTrailInfo.Location = new System.Drawing.Point(20, 70);
+            this.lblAuditTrailInfo.Margin = new Padding(3, 8, 0, 0);
+            this.lblAuditTrailInfo.Name = "lblAuditTrailInfo";
+            this.lblAuditTrailInfo.Size = new System.Drawing.Size(469, 31);
+            this.lblAuditTrailInfo.TabIndex = 4;
+            this.lblAuditTrailInfo.Text = "If you use the Audit Trail feature, you can remove the audit trail entries.";
             // 
-            // extCheckEdit1
+            // chkRemoveAuditTrail
             // 
-            this.extCheckEdit1.BindingControlSource = "RemoveAuditTrail";
-            this.extCheckEdit1.Location = new System.Drawing.Point(21, 95);
-            this.extCheckEdit1.Margin = new Padding(3, 8, 0, 0);
-            this.extCheckEdit1.Name = "extCheckEdit1";
-            this.extCheckEdit1.NotChecked = true;
-            this.extCheckEdit1.Properties.AutoWidth = true;
-            this.extCheckEdit1.Properties.Caption = "Remove audit &trail entries.";
-            this.extCheckEdit1.Size = new System.Drawing.Size(150, 19);
-            this.extCheckEdit1.TabIndex = 5;
+            this.chkRemoveAuditTrail.BindingControlSource = "RemoveAuditTrail";
+            this.chkRemoveAuditTrail.Location = new System.Drawing.Point(21, 95);
+            this.chkRemoveAuditTrail.Margin = new Padding(3, 8, 0, 0);
+            this.chkRemoveAuditTrail.Name = "chkRemoveAuditTrail";
+            this.chkRemoveAuditTrail.NotChecked = true;
+            this.chkRemoveAuditTrail.Properties.AutoWidth = true;
+            this.chkRemoveAuditTrail.Properties.Caption = "Remove audit &trail entries.";
+            this.chkRemoveAuditTrail.Size = new System.Drawing.Size(150, 19);
+            this.chkRemoveAuditTrail.TabIndex = 5;
             // 
             // AuditTrail
             // 
@@ -125,9 +125,9 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             this.Appearance.Options.UseBackColor = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.extCheckEdit1);
-            this.Controls.Add(this.lblCurrentFinYearInfo);
-            this.Controls.Add(this.staLabel2);
+            this.Controls.Add(this.chkRemoveAuditTrail);
+            this.Controls.Add(this.lblAuditTrailInfo);
+            this.Controls.Add(this.lblRemoveAuditTrail);
             this.FormProperties.ShowToolStrip = true;
             this.Name = "AuditTrail";
             this.PageText = "Audit Trail";
@@ -146,7 +146,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             ((System.ComponentModel.ISupportInitialize)(this.ItemActivityGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PayrollCategoryGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.RepositoryMemoEdit)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.extCheckEdit1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkRemoveAuditTrail.Properties)).EndInit();
             this.ResumeLayout(false);
         }
     }

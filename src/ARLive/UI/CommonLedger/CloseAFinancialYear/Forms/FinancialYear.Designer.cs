@@ -178,8 +178,8 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         private ExtComboBox cboFinYearEnd;
         private StaLabel lblFinYearEnd;
         private StaLabel lblFinYearEndInfo;
-        private string line1;
-        private string line3;
+        private string currentFinYearInfoFormat;
+        private string finYearEndInfoFormat;
         private StaLabel lblCurrentFinYearInfo;
 
     }

@@ -15,8 +15,8 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         public FinancialYear()
         {
             this.InitializeComponent();
-            this.line1 = lblCurrentFinYearInfo.Text;
-            this.line3 = lblFinYearEndInfo.Text;
+            this.currentFinYearInfoFormat = lblCurrentFinYearInfo.Text;
+            this.finYearEndInfoFormat = lblFinYearEndInfo.Text;
         }
  
         /// <summary>
@@ -81,13 +81,13 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         public override void RefreshContainer()
         {
             this.lblCurrentFinYearInfo.Text = string.Format(
-                this.line1,
+                this.currentFinYearInfoFormat,
                 this.Controller.WizardData.YearToBeClosed,
                 this.Controller.WizardData.CurrentFinancialYearStart.ToString("d"),
                 this.Controller.WizardData.CurrentFinancialYearEnd.ToString("d"));
 
             this.lblFinYearEndInfo.Text = string.Format(
-                this.line3,
+                this.finYearEndInfoFormat,
                 this.Controller.WizardData.NewStartYear,
                 this.Controller.WizardData.NewFinancialYearStart.ToString("d"),
                 this.Controller.WizardData.NewFinancialYearEnd.ToString("d"));

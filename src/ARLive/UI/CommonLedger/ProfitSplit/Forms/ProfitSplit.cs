@@ -215,15 +215,15 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.ProfitSplit.Forms
                 RefreshInplaceEditorAccountDataSource(true);
             }
 
-            var transaction = grdvAllocations.GetRow(grdvAllocations.FocusedRowHandle) as UIProfitSplitAllocation;
-            if (transaction == null && focusedColumn != grdcPersonHeaderAccount)
+            var allocation = grdvAllocations.GetRow(grdvAllocations.FocusedRowHandle) as UIProfitSplitAllocation;
+            if (allocation == null && focusedColumn != grdcPersonHeaderAccount)
             {
                 e.Cancel = true;
             }
 
-            if (transaction != null)
+            if (allocation != null)
             {
-                if (focusedColumn != grdcPersonHeaderAccount && transaction.PersonHeaderAccount == null)
+                if (focusedColumn != grdcPersonHeaderAccount && allocation.PersonHeaderAccount == null)
                 {
                     e.Cancel = true;
                     return;
@@ -231,9 +231,9 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.ProfitSplit.Forms
 
                 if (focusedColumn == grdcRetainedEarningsAccount || focusedColumn == grdcCurrentEarningsAccount)
                 {
-                    if (transaction.PersonHeaderAccount != null)
+                    if (allocation.PersonHeaderAccount != null)
                     {
-                        RepositoryFilters.ShowAccountsByParentIds = new int[] { transaction.PersonHeaderAccount.Id };
+                        RepositoryFilters.ShowAccountsByParentIds = new int[] { allocation.PersonHeaderAccount.Id };
                     }
                     RepositoryFilters.ShowAccountList = VALNEVIK.Huxley.UI.API.Enums.AccountListType.Forced_Balance;
                     RefreshInplaceEditorAccountDataSource(true);
