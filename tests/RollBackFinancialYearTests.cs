@@ -53,7 +53,7 @@ namespace ARLive.Tests
 
                 TestCompanyFile.AnswerDialogs(TestCompanyFile.Press("Yes, continue"));
                 var window = file.Open("Roll Back a Financial Year");
-                var introduction = TestCompanyFile.Find<LinkLabel>(window, "staLinkLabel1").Parent;
+                var introduction = TestCompanyFile.Find<LinkLabel>(window, "staHelpLinkLabel").Parent;
                 var f1 = new Message();
                 typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(introduction, new object[] { f1, Keys.F1 });
                 var help = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Help - RollBackYear");

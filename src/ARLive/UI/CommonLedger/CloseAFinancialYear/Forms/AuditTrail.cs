@@ -20,7 +20,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
     public class AuditTrail : BaseViewWizardPage
     {
         private System.ComponentModel.IContainer components;
-        private StaLabel lblRemoveAuditTrail;
+        private StaLabel lblHeading;
         private StaLabel lblAuditTrailInfo;
         private ExtCheckEdit chkRemoveAuditTrail;
 
@@ -50,7 +50,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
 
         private void InitializeComponent()
         {
-            this.lblRemoveAuditTrail = new StaLabel();
+            this.lblHeading = new StaLabel();
             this.lblAuditTrailInfo = new StaLabel();
             this.chkRemoveAuditTrail = new ExtCheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.AccountGridLookupEditor)).BeginInit();
@@ -87,16 +87,16 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             this.ActivityGridLookupEditor,
             this.RepositoryMemoEdit});
             // 
-            // lblRemoveAuditTrail
+            // lblHeading
             // 
-            this.lblRemoveAuditTrail.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.lblRemoveAuditTrail.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lblRemoveAuditTrail.Location = new System.Drawing.Point(20, 40);
-            this.lblRemoveAuditTrail.Margin = new Padding(3, 8, 0, 0);
-            this.lblRemoveAuditTrail.Name = "lblRemoveAuditTrail";
-            this.lblRemoveAuditTrail.Size = new System.Drawing.Size(471, 21);
-            this.lblRemoveAuditTrail.TabIndex = 3;
-            this.lblRemoveAuditTrail.Text = "Remove audit trail entries";
+            this.lblHeading.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.lblHeading.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblHeading.Location = new System.Drawing.Point(20, 40);
+            this.lblHeading.Margin = new Padding(3, 8, 0, 0);
+            this.lblHeading.Name = "lblHeading";
+            this.lblHeading.Size = new System.Drawing.Size(471, 21);
+            this.lblHeading.TabIndex = 3;
+            this.lblHeading.Text = "Remove audit trail entries";
             // 
             // lblAuditTrailInfo
             // 
@@ -127,7 +127,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.chkRemoveAuditTrail);
             this.Controls.Add(this.lblAuditTrailInfo);
-            this.Controls.Add(this.lblRemoveAuditTrail);
+            this.Controls.Add(this.lblHeading);
             this.FormProperties.ShowToolStrip = true;
             this.Name = "AuditTrail";
             this.PageText = "Audit Trail";

@@ -31,7 +31,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         private void InitializeComponent()
         {
             this.lblCurrentFinYearInfo = new StaLabel();
-            this.staLabel2 = new StaLabel();
+            this.lblHeading = new StaLabel();
             ((System.ComponentModel.ISupportInitialize)(this.AccountGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TaxGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CardGridLookupEditor)).BeginInit();
@@ -78,16 +78,16 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
 Your current financial year now runs from {1:d} to {2:d}.
 ";
             // 
-            // staLabel2
+            // lblHeading
             // 
-            this.staLabel2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.staLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.staLabel2.Location = new System.Drawing.Point(20, 40);
-            this.staLabel2.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-            this.staLabel2.Name = "staLabel2";
-            this.staLabel2.Size = new System.Drawing.Size(471, 21);
-            this.staLabel2.TabIndex = 5;
-            this.staLabel2.Text = "Conclusion";
+            this.lblHeading.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblHeading.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblHeading.Location = new System.Drawing.Point(20, 40);
+            this.lblHeading.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+            this.lblHeading.Name = "lblHeading";
+            this.lblHeading.Size = new System.Drawing.Size(471, 21);
+            this.lblHeading.TabIndex = 5;
+            this.lblHeading.Text = "Conclusion";
             // 
             // Appearance
             // 
@@ -98,7 +98,7 @@ Your current financial year now runs from {1:d} to {2:d}.
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.Controls.Add(this.lblCurrentFinYearInfo);
-            this.Controls.Add(this.staLabel2);
+            this.Controls.Add(this.lblHeading);
             this.FormProperties.ShowToolStrip = true;
             this.Name = "Conclusion";
             this.PageText = "Conclusion";
@@ -124,6 +124,6 @@ Your current financial year now runs from {1:d} to {2:d}.
         #endregion
 
         private StaLabel lblCurrentFinYearInfo;
-        private StaLabel staLabel2;
+        private StaLabel lblHeading;
     }
 }

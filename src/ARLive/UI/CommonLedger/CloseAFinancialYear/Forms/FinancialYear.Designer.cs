@@ -31,7 +31,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            this.staLabel2 = new StaLabel();
+            this.lblHeading = new StaLabel();
             this.cboFinYearEnd = new ExtComboBox();
             this.lblFinYearEnd = new StaLabel();
             this.lblFinYearEndInfo = new StaLabel();
@@ -70,18 +70,18 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             this.ActivityGridLookupEditor,
             this.RepositoryMemoEdit});
             // 
-            // staLabel2
+            // lblHeading
             // 
-            this.staLabel2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.staLabel2.AutoSize = false;
-            this.staLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.staLabel2.Location = new System.Drawing.Point(20, 40);
-            this.staLabel2.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-            this.staLabel2.Name = "staLabel2";
-            this.staLabel2.Size = new System.Drawing.Size(471, 21);
-            this.staLabel2.TabIndex = 2;
-            this.staLabel2.Text = "Set the last month of the financial year";
-            this.staLabel2.UseCompatibleTextRendering = true;
+            this.lblHeading.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblHeading.AutoSize = false;
+            this.lblHeading.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblHeading.Location = new System.Drawing.Point(20, 40);
+            this.lblHeading.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+            this.lblHeading.Name = "lblHeading";
+            this.lblHeading.Size = new System.Drawing.Size(471, 21);
+            this.lblHeading.TabIndex = 2;
+            this.lblHeading.Text = "Set the last month of the financial year";
+            this.lblHeading.UseCompatibleTextRendering = true;
             // 
             // cboFinYearEnd
             // 
@@ -147,7 +147,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             this.Controls.Add(this.cboFinYearEnd);
             this.Controls.Add(this.lblFinYearEnd);
             this.Controls.Add(this.lblFinYearEndInfo);
-            this.Controls.Add(this.staLabel2);
+            this.Controls.Add(this.lblHeading);
             this.FormProperties.ShowToolStrip = true;
             this.Name = "FinancialYear";
             this.PageText = "Financial Year";
@@ -174,7 +174,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
 
         #endregion
 
-        private StaLabel staLabel2;
+        private StaLabel lblHeading;
         private ExtComboBox cboFinYearEnd;
         private StaLabel lblFinYearEnd;
         private StaLabel lblFinYearEndInfo;

@@ -30,13 +30,13 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RollBackConfirmation));
-            this.staPictureBox1 = new VALNEVIK.Huxley.UI.Controls.External.ExtPictureEdit();
+            this.picBackupWarning = new VALNEVIK.Huxley.UI.Controls.External.ExtPictureEdit();
             this.lblHeading = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
             this.lblCurrentYearDetails = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
             this.lblBackupWarning = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
             this.btnBackup = new VALNEVIK.Huxley.UI.Controls.External.ExtSimpleButton();
             this.lblPreviousYearDetails = new VALNEVIK.Huxley.UI.Controls.Standard.StaLabel();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.grpBackup = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.AccountGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TaxGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CardGridLookupEditor)).BeginInit();
@@ -51,8 +51,8 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
             ((System.ComponentModel.ISupportInitialize)(this.ItemActivityGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PayrollCategoryGridLookupEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.RepositoryMemoEdit)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.staPictureBox1.Properties)).BeginInit();
-            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picBackupWarning.Properties)).BeginInit();
+            this.grpBackup.SuspendLayout();
             this.SuspendLayout();
             // 
             // inplaceEditorRepository
@@ -72,18 +72,18 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
             this.ActivityGridLookupEditor,
             this.RepositoryMemoEdit});
             // 
-            // staPictureBox1
+            // picBackupWarning
             // 
-            this.staPictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.staPictureBox1.EditValue = global::VALNEVIK.Huxley.UI.Forms.Properties.Resources.warning_icon;
-            this.staPictureBox1.Location = new System.Drawing.Point(11, 30);
-            this.staPictureBox1.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-            this.staPictureBox1.Name = "staPictureBox1";
-            this.staPictureBox1.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.staPictureBox1.Properties.Appearance.Options.UseBackColor = true;
-            this.staPictureBox1.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.staPictureBox1.Size = new System.Drawing.Size(64, 51);
-            this.staPictureBox1.TabIndex = 2;
+            this.picBackupWarning.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.picBackupWarning.EditValue = global::VALNEVIK.Huxley.UI.Forms.Properties.Resources.warning_icon;
+            this.picBackupWarning.Location = new System.Drawing.Point(11, 30);
+            this.picBackupWarning.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+            this.picBackupWarning.Name = "picBackupWarning";
+            this.picBackupWarning.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.picBackupWarning.Properties.Appearance.Options.UseBackColor = true;
+            this.picBackupWarning.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.picBackupWarning.Size = new System.Drawing.Size(64, 51);
+            this.picBackupWarning.TabIndex = 2;
             // 
             // lblHeading
             // 
@@ -147,16 +147,16 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
             this.lblPreviousYearDetails.Text = "After rolling back, the current financial year will be {0}, running from {1} to {" +
     "2}";
             // 
-            // groupBox1
+            // grpBackup
             // 
-            this.groupBox1.Controls.Add(this.staPictureBox1);
-            this.groupBox1.Controls.Add(this.btnBackup);
-            this.groupBox1.Controls.Add(this.lblBackupWarning);
-            this.groupBox1.Location = new System.Drawing.Point(21, 166);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(493, 115);
-            this.groupBox1.TabIndex = 10;
-            this.groupBox1.TabStop = false;
+            this.grpBackup.Controls.Add(this.picBackupWarning);
+            this.grpBackup.Controls.Add(this.btnBackup);
+            this.grpBackup.Controls.Add(this.lblBackupWarning);
+            this.grpBackup.Location = new System.Drawing.Point(21, 166);
+            this.grpBackup.Name = "grpBackup";
+            this.grpBackup.Size = new System.Drawing.Size(493, 115);
+            this.grpBackup.TabIndex = 10;
+            this.grpBackup.TabStop = false;
             // 
             // RollBackConfirmation
             // 
@@ -166,7 +166,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
             this.Controls.Add(this.lblPreviousYearDetails);
             this.Controls.Add(this.lblCurrentYearDetails);
             this.Controls.Add(this.lblHeading);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.grpBackup);
             this.FormProperties.ShowToolStrip = true;
             this.Name = "RollBackConfirmation";
             this.PageEnabled = false;
@@ -188,8 +188,8 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
             ((System.ComponentModel.ISupportInitialize)(this.ItemActivityGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PayrollCategoryGridLookupEditor)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.RepositoryMemoEdit)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.staPictureBox1.Properties)).EndInit();
-            this.groupBox1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.picBackupWarning.Properties)).EndInit();
+            this.grpBackup.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -197,12 +197,12 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
 
         #endregion
 
-        private VALNEVIK.Huxley.UI.Controls.External.ExtPictureEdit staPictureBox1;
+        private VALNEVIK.Huxley.UI.Controls.External.ExtPictureEdit picBackupWarning;
         private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblHeading;
         private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblCurrentYearDetails;
         private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblBackupWarning;
         private VALNEVIK.Huxley.UI.Controls.External.ExtSimpleButton btnBackup;
         private VALNEVIK.Huxley.UI.Controls.Standard.StaLabel lblPreviousYearDetails;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox grpBackup;
     }
 }

@@ -33,7 +33,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
             lblAdviceText = new Huxley.UI.Controls.Standard.StaLabel();
             lblRollBackIntentionText = new Huxley.UI.Controls.Standard.StaLabel();
             lblTransactions = new Huxley.UI.Controls.Standard.StaLabel();
-            staLinkLabel1 = new Huxley.UI.Controls.Standard.StaLinkLabel();
+            staHelpLinkLabel = new Huxley.UI.Controls.Standard.StaLinkLabel();
             ((System.ComponentModel.ISupportInitialize)AccountGridLookupEditor).BeginInit();
             ((System.ComponentModel.ISupportInitialize)TaxGridLookupEditor).BeginInit();
             ((System.ComponentModel.ISupportInitialize)CardGridLookupEditor).BeginInit();
@@ -103,25 +103,25 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
             lblTransactions.TabIndex = 3;
             lblTransactions.Text = "Note: Transactions dated in the current financial year won’t be affected.";
             // 
-            // staLinkLabel1
+            // staHelpLinkLabel
             // 
-            staLinkLabel1.AutoSize = true;
-            staLinkLabel1.Font = new System.Drawing.Font("Tahoma", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            staLinkLabel1.Location = new System.Drawing.Point(24, 181);
-            staLinkLabel1.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
-            staLinkLabel1.Name = "staLinkLabel1";
-            staLinkLabel1.Size = new System.Drawing.Size(179, 16);
-            staLinkLabel1.TabIndex = 4;
-            staLinkLabel1.TabStop = true;
-            staLinkLabel1.Text = "Learn more about rolling back";
-            staLinkLabel1.LinkClicked += staHelpLinkLabel_LinkClicked;
+            staHelpLinkLabel.AutoSize = true;
+            staHelpLinkLabel.Font = new System.Drawing.Font("Tahoma", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            staHelpLinkLabel.Location = new System.Drawing.Point(24, 181);
+            staHelpLinkLabel.Margin = new System.Windows.Forms.Padding(3, 8, 0, 0);
+            staHelpLinkLabel.Name = "staHelpLinkLabel";
+            staHelpLinkLabel.Size = new System.Drawing.Size(179, 16);
+            staHelpLinkLabel.TabIndex = 4;
+            staHelpLinkLabel.TabStop = true;
+            staHelpLinkLabel.Text = "Learn more about rolling back";
+            staHelpLinkLabel.LinkClicked += staHelpLinkLabel_LinkClicked;
             // 
             // RollBackIntroduction
             // 
             Appearance.BackColor = System.Drawing.Color.Transparent;
             Appearance.Options.UseBackColor = true;
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            Controls.Add(staLinkLabel1);
+            Controls.Add(staHelpLinkLabel);
             Controls.Add(lblTransactions);
             Controls.Add(lblRollBackIntentionText);
             Controls.Add(lblAdviceText);
@@ -156,6 +156,6 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.RollBackAFinancialYear.Forms
         private Huxley.UI.Controls.Standard.StaLabel lblAdviceText;
         private Huxley.UI.Controls.Standard.StaLabel lblRollBackIntentionText;
         private Huxley.UI.Controls.Standard.StaLabel lblTransactions;
-        private Huxley.UI.Controls.Standard.StaLinkLabel staLinkLabel1;
+        private Huxley.UI.Controls.Standard.StaLinkLabel staHelpLinkLabel;
     }
 }
