@@ -9,7 +9,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
     /// </summary>
     public partial class Conclusion : BaseViewWizardPage
     {
-        private string txtLabel = string.Empty;
+        private string currentFinYearInfoFormat = string.Empty;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="Conclusion"/> class. 
@@ -36,7 +36,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
         /// </summary>
         protected override void SetupContainer()
         {
-            this.txtLabel = this.lblCurrentFinYearInfo.Text;
+            this.currentFinYearInfoFormat = this.lblCurrentFinYearInfo.Text;
             base.SetupContainer();
         }
 
@@ -48,7 +48,7 @@ namespace VALNEVIK.ARLive.UI.CommonLedger.CloseAFinancialYear.Forms
             base.RefreshContainer();
             this.lblCurrentFinYearInfo.Text =
                 string.Format(
-                    this.txtLabel,
+                    this.currentFinYearInfoFormat,
                     this.Controller.WizardData.YearToBeClosed,
                     this.Controller.WizardData.NewFinancialYearStart,
                     this.Controller.WizardData.NewFinancialYearEnd);
